@@ -22,13 +22,15 @@ namespace AnimatedMugshotGenerator
         /// </summary>
         private unsafe bool compareimages(Bitmap bit1, Bitmap bit2, int x, int y)
         {
-            BitmapData bd1 = bit1.LockBits(new Rectangle(x, y, 8, 8), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
-            BitmapData bd2 = bit2.LockBits(new Rectangle(x, y, 8, 8), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
-            int* bitmap1 = (int*)(void*)bd1.Scan0;
-            int* bitmap2 = (int*)(void*)bd2.Scan0;
+            // Whole bitmaps are locked: unlocking a sub-rectangle lock can write it back at (0, 0).
+            BitmapData bd1 = bit1.LockBits(new Rectangle(0, 0, bit1.Width, bit1.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            BitmapData bd2 = bit2.LockBits(new Rectangle(0, 0, bit2.Width, bit2.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
             for (int i = 0; i < 64; i++)
             {
-                if (bitmap1[i] != bitmap2[i])
+                // Pixel (x + i % 8, y + i / 8), its row found through the stride.
+                int* bitmap1 = (int*)((byte*)bd1.Scan0 + (y + i / 8) * bd1.Stride) + x + i % 8;
+                int* bitmap2 = (int*)((byte*)bd2.Scan0 + (y + i / 8) * bd2.Stride) + x + i % 8;
+                if (*bitmap1 != *bitmap2)
                 {
                     bit1.UnlockBits(bd1);
                     bit2.UnlockBits(bd2);
