@@ -237,15 +237,15 @@ namespace BattleChipEditor
         }
 
         /// <summary>
-        /// 16Bpp distance of c1 and c2.
+        /// Distance of the ARGB colours c1 and c2: the sum of their R, G and B byte differences, alpha ignored.
         /// </summary>
-        /// <param name="c1">An int value that represents the First Color value.</param>
-        /// <param name="c2">An int value that represents the Second Color value.</param>
+        /// <param name="c1">An int value that represents the First ARGB Color value.</param>
+        /// <param name="c2">An int value that represents the Second ARGB Color value.</param>
         /// <returns>An int thats represents the color distance.</returns>
         public static int color2BppDistance(int c1, int c2)
         {
-            int R1 = (c1 & 0x7C00) >> 10, G1 = (c1 & 0x3E0) >> 5, B1 = c1 & 0x1F;
-            int R2 = (c2 & 0x7C00) >> 10, G2 = (c2 & 0x3E0) >> 5, B2 = c2 & 0x1F;
+            int R1 = (c1 & 0xFF0000) >> 16, G1 = (c1 & 0xFF00) >> 8, B1 = c1 & 0xFF;
+            int R2 = (c2 & 0xFF0000) >> 16, G2 = (c2 & 0xFF00) >> 8, B2 = c2 & 0xFF;
             return (Math.Abs(R1 - R2) + Math.Abs(G1 - G2) + Math.Abs(B1 - B2));
         }
 
