@@ -108,14 +108,14 @@ namespace Tests
         public static byte[] Save(byte key)
         {
             byte[] data = new byte[26384];
+            for (int i = 0; i < 26384; i++)
+                data[i] = (byte)(i * 7);
             for (int i = 0; i < 30; i++)
             {
                 int[] chips = { 10 + i, 300 + i, 40 + i };
                 for (int f = 0; f < 3; f++)
                     BitConverter.GetBytes((ushort)(chips[f] + ((chips[f] % 26 * 2) << 8))).CopyTo(data, 0x2178 + f * 0x3C + i * 2);
             }
-            for (int i = 0; i < 26384; i++)
-                data[i] ^= (byte)(i * 7);
             for (int i = 0x106C; i < 0x1078; i++)
                 data[i] = (byte)(i < 0x1070 ? key : 0);
             byte[] file = new byte[0x100 + data.Length];

@@ -33,10 +33,16 @@ namespace Tests
             target.GetType().GetField(field, Any).SetValue(target, value);
         }
 
-        /// <summary>Clicks a menu item or button of the form, answering each dialog in turn.</summary>
+        /// <summary>Clicks a menu item or button of the shown form, answering each dialog in turn.</summary>
         public static void Click(Form form, string item, params Action<Form>[] answers)
         {
-            Run(() => Call(form, item.EndsWith("_Click") ? item : item + "_Click", Get<object>(form, item.Replace("_Click", "")), EventArgs.Empty), answers);
+            form.Show();
+            object control = Get<object>(form, item);
+            Run(() =>
+            {
+                if (control is ToolStripItem) ((ToolStripItem)control).PerformClick();
+                else ((Button)control).PerformClick();
+            }, answers);
         }
 
         public static void Run(Action action, params Action<Form>[] answers)
@@ -49,10 +55,12 @@ namespace Tests
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !seen.Contains(f));
                 if (dialog == null)
                     return;
-                seen.Add(dialog);
                 if (queue.Count == 0)
                     Assert.Fail("unexpected dialog: " + dialog.Text);
-                queue.Dequeue()(dialog);
+                try { queue.Peek()(dialog); }
+                catch (InvalidOperationException) { return; } // not laid out yet
+                seen.Add(dialog);
+                queue.Dequeue();
             };
             timer.Start();
             try { action(); }
