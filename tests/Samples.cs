@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Text;
 using NUnit.Framework;
 
@@ -13,7 +14,7 @@ namespace Tests
         [SetUp]
         public void All()
         {
-            foreach (string name in new[] { "strip.png", "chips.gba", "folder.sav" })
+            foreach (string name in new[] { "strip.png", "chips.gba", "folder.sav", "colors.gba", "face.PAL", "face.ACT", "face.DMP" })
                 Samples.Write(name);
         }
     }
@@ -49,8 +50,39 @@ namespace Tests
                 case "strip.png": Strip().Save(path); break;
                 case "chips.gba": File.WriteAllBytes(path, Rom()); break;
                 case "folder.sav": File.WriteAllBytes(path, Save(Key)); break;
+                case "colors.gba": File.WriteAllBytes(path, Colors()); break;
+                case "face.PAL": File.WriteAllBytes(path, Encoding.ASCII.GetBytes("RIFF\x10\x04\0\0PAL data\x04\x04\0\0\0\x03\0\x01").Concat(Sixteen.SelectMany(c => new[] { c.R, c.G, c.B, (byte)0 })).ToArray()); break;
+                case "face.ACT": File.WriteAllBytes(path, Sixteen.SelectMany(c => new[] { c.R, c.G, c.B }).ToArray()); break;
+                case "face.DMP": File.WriteAllBytes(path, Sixteen.SelectMany(c => BitConverter.GetBytes(ToBgr(c))).ToArray()); break;
             }
             return path;
+        }
+
+        /// <summary>Black, then the fifteen colours: the palette of the sample ROMs and palette files.</summary>
+        public static Color[] Sixteen { get { return new[] { Color.FromArgb(255, 0, 0, 0) }.Concat(Face).ToArray(); } }
+
+        public const int Colours = 0x100, OddColours = 0x301, HighBitColours = 0x200, Tiles = 0x400;
+
+        /// <summary>
+        /// A 4 KiB file for the palette editor: the sixteen colours at 0x100 and at the odd offset
+        /// 0x301, again at 0x200 with bit 15 set, 4bpp tiles in colours 1 to 15 from 0x400, and
+        /// other bytes elsewhere.
+        /// </summary>
+        public static byte[] Colors()
+        {
+            byte[] file = new byte[0x1000];
+            for (int i = 0; i < file.Length; i++)
+                file[i] = (byte)(i * 37 + 11);
+            for (int i = 0; i < 16; i++)
+            {
+                short c = ToBgr(Sixteen[i]);
+                BitConverter.GetBytes(c).CopyTo(file, Colours + i * 2);
+                BitConverter.GetBytes(c).CopyTo(file, OddColours + i * 2);
+                BitConverter.GetBytes((short)(c | 0x8000)).CopyTo(file, HighBitColours + i * 2);
+            }
+            for (int i = 0; i < 0x400; i++)
+                file[Tiles + i] = (byte)(1 + i % 15 | (1 + i / 32 % 15) << 4);
+            return file;
         }
 
         public const int Table = 0x21DA8, Chips = 411, FirstNames = 260, SecondNames = 160, Image = 0x2C000, Palette = 0x2D000;

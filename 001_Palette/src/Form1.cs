@@ -670,6 +670,8 @@ namespace ΘPalette
             UpdateValues();
         }
 
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e) { Close(); }
+
         private void offsetManagerToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Offset_Manager SM = new Offset_Manager(this);

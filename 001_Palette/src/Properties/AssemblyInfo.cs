@@ -1,0 +1,5 @@
+using System.Reflection;
+
+[assembly: AssemblyTitle("ΘPalette")]
+[assembly: AssemblyProduct("ΘPalette")]
+[assembly: AssemblyVersion("1.0.0.0")]
