@@ -18,19 +18,13 @@ namespace Tests
 
         public static object Call(object target, string method, params object[] args)
         {
-            Type type = target as Type ?? target.GetType();
-            try { return type.GetMethod(method, Any).Invoke(target is Type ? null : target, args); }
+            try { return target.GetType().GetMethod(method, Any).Invoke(target, args); } // static methods ignore target
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
         public static T Get<T>(object target, string field)
         {
             return (T)target.GetType().GetField(field, Any).GetValue(target);
-        }
-
-        public static void Set(object target, string field, object value)
-        {
-            target.GetType().GetField(field, Any).SetValue(target, value);
         }
 
         /// <summary>Clicks a menu item or button of the shown form, answering each dialog in turn.</summary>

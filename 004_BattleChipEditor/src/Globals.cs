@@ -239,8 +239,8 @@ namespace BattleChipEditor
         /// <summary>
         /// Distance of the ARGB colours c1 and c2: the sum of their R, G and B byte differences, alpha ignored.
         /// </summary>
-        /// <param name="c1">An int value that represents the First ARGB Color value.</param>
-        /// <param name="c2">An int value that represents the Second ARGB Color value.</param>
+        /// <param name="c1">An int value that represents the First Color value.</param>
+        /// <param name="c2">An int value that represents the Second Color value.</param>
         /// <returns>An int thats represents the color distance.</returns>
         public static int color2BppDistance(int c1, int c2)
         {
