@@ -27,9 +27,11 @@ namespace BattleChipExample
             Console.WriteLine("ROM id: " + id);
 
             BattleChip chip = new BattleChip(offset);
-            if (id.StartsWith("BR6") || id.StartsWith("BR5"))
+            // The name tables' pointers, as the folder editor finds them for each game code.
+            bool six = id == "BR6P" || id == "BR6E";
+            if (six || id == "BR5P" || id == "BR5E")
             {
-                string[] names = id.StartsWith("BR6") ? Globals.getchipnames(0x1263B8, 0x1263BC) : Globals.getchipnames(0x27D2C, 0x27D30);
+                string[] names = six ? Globals.getchipnames(0x1263B8, 0x1263BC) : Globals.getchipnames(0x27D2C, 0x27D30);
                 Console.WriteLine("Name: " + names[int.Parse(args[2])]);
             }
 
