@@ -34,9 +34,12 @@ namespace Tests
             // Frame 3's cell differs only in its lower rows.
             CollectionAssert.AreEqual(new[] { "", "0 -12 -8", "1 -20 -24, 2 12 16", "3 -4 -16", "" }, pieces);
 
-            // The first background pixel is frame 0's, through the written palette.
-            int palette = 28 + 34 * 32 + 4;
-            short colour = BitConverter.ToInt16(file, palette + (file[28] & 15) * 2);
+            // The header's palette end is followed by the trailer, and sixteen colours precede it
+            // even though the strip has fewer; the first background pixel is frame 0's.
+            int end = BitConverter.ToInt32(file, 12);
+            CollectionAssert.AreEqual(new[] { 16, 22, 49, 76 }, Enumerable.Range(0, 4).Select(i => BitConverter.ToInt32(file, end + i * 4)));
+            Assert.AreEqual(32, BitConverter.ToInt32(file, end - 36));
+            short colour = BitConverter.ToInt16(file, end - 32 + (file[28] & 15) * 2);
             Assert.AreEqual(Samples.ToBgr(Samples.Face[0]), colour);
         }
 

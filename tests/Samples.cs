@@ -157,9 +157,9 @@ namespace Tests
         }
 
         /// <summary>
-        /// Five 40×48 frames: frame 0 a pattern of the fifteen colours; frame 1 changes cell
-        /// (8, 16), frame 2 cells (0, 0) and (32, 40), frame 3 only row 6 of cell (16, 8);
-        /// frame 4 is frame 0.
+        /// Five 40×48 frames in four colours, fewer than a palette's sixteen: frame 0 a pattern;
+        /// frame 1 changes cell (8, 16), frame 2 cells (0, 0) and (32, 40), frame 3 only rows 6
+        /// and 7 of cell (16, 8); frame 4 is frame 0.
         /// </summary>
         static Bitmap Strip()
         {
@@ -167,12 +167,12 @@ namespace Tests
             for (int f = 0; f < 5; f++)
                 for (int y = 0; y < 48; y++)
                     for (int x = 0; x < 40; x++)
-                        bmp.SetPixel(f * 40 + x, y, Face[(x / 8 + y / 8 * 5 + x % 3) % 15]);
+                        bmp.SetPixel(f * 40 + x, y, Face[(x / 8 + y / 8 * 5 + x % 3) % 4]);
             Action<int, int, int, int> paint = (f, cx, cy, rows) =>
             {
                 for (int y = cy + 8 - rows; y < cy + 8; y++)
                     for (int x = cx; x < cx + 8; x++)
-                        bmp.SetPixel(f * 40 + x, y, Face[14 - (x / 8 + y / 8 * 5 + x % 3) % 15]);
+                        bmp.SetPixel(f * 40 + x, y, Face[3 - (x / 8 + y / 8 * 5 + x % 3) % 4]);
             };
             paint(1, 8, 16, 8);
             paint(2, 0, 0, 8);

@@ -252,9 +252,10 @@ namespace AnimatedMugshotGenerator
                 bw.Write(Convert4bpp(oams[i], true, colors));
             }
             bw.Write(32);
-            for (int i = 0; i < colors.Count; i++)
+            // Always sixteen colours, as the header's offsets count; unused entries are 0.
+            for (int i = 0; i < 16; i++)
             {
-                bw.Write((short)argb2bgr(colors[i]));
+                bw.Write((short)(i < colors.Count ? argb2bgr(colors[i]) : 0));
             }
             bw.Write(16);
             bw.Write(22);
