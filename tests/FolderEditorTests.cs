@@ -53,20 +53,35 @@ namespace Tests
             Assert.AreEqual("Chip█3", chips[29].Items[3]);
             Assert.AreEqual("Next0", chips[29].Items[256]);
             Assert.AreEqual("*", codes[0].Items[26]);
+
+            // An unknown game code gives 500 empty names.
+            var other = new Form1();
+            string rom = Ui.Temp("unknown.gba");
+            byte[] data = Samples.Rom();
+            System.Text.Encoding.ASCII.GetBytes("XXXX").CopyTo(data, 0xAC);
+            File.WriteAllBytes(rom, data);
+            Ui.Click(other, "newToolStripMenuItem", Ui.Press("OK"), Ui.File(rom));
+            Assert.AreEqual(500, Ui.Get<ComboBox[]>(other, "comboboxchips")[0].Items.Count);
+            other.Dispose();
         }
 
         [Test]
         public void SavedFolderOpensBackWithChipsPast255()
         {
             Fill(i => i * 14, i => i % 27);
+            string saved = Rows();
+            // A blank row is written as chip 0 with code A.
+            chips[0].SelectedIndex = codes[0].SelectedIndex = -1;
             string dump = Ui.Temp("folder.DMP");
             Ui.Click(form, "saveToolStripMenuItem", Ui.File(dump));
             Assert.AreEqual(60, new FileInfo(dump).Length);
+            Assert.AreEqual(0, BitConverter.ToUInt16(File.ReadAllBytes(dump), 0));
             // Chip 406 with code C: 0x96, and above it the code doubled plus one for 256.
             Assert.AreEqual(0x0596, BitConverter.ToUInt16(File.ReadAllBytes(dump), 29 * 2));
-            string saved = Rows();
 
+            // With the ROM dialog cancelled, no folder is asked for.
             var other = new Form1();
+            Ui.Click(other, "openFolderToolStripMenuItem", Ui.Press("OK"), Ui.File(null));
             Ui.Click(other, "openFolderToolStripMenuItem", Ui.Press("OK"), Ui.File(Samples.Write("chips.gba")), Ui.File(dump));
             form.Dispose();
             form = other;
@@ -99,6 +114,10 @@ namespace Tests
             string written = Rows();
 
             byte[] file = File.ReadAllBytes(save);
+            // Only folder 2 and the checksum change: file offsets 0x100 past their places in the data.
+            byte[] before = Samples.Save(Samples.Key);
+            Assert.IsTrue(Enumerable.Range(0, file.Length).Where(i => file[i] != before[i]).All(i => i >= 0x1D6C && i < 0x1D70 || i >= 0x22B4 && i < 0x22F0));
+
             byte[] data = file.Skip(0x100).Select((b, i) => i >= 0x106C && i < 0x1070 ? b : (byte)(b ^ Samples.Key)).ToArray();
             int sum = BitConverter.ToInt32(data, 0x1C6C);
             data[0x1C6C] = data[0x1C6D] = data[0x1C6E] = data[0x1C6F] = 0;
@@ -116,11 +135,13 @@ namespace Tests
         public void ChipListHasANameAndCodeLinePerRow()
         {
             Fill(i => i, i => 26 - i % 27);
+            chips[5].SelectedIndex = codes[5].SelectedIndex = -1;
             string list = Ui.Temp("list.TXT");
             Ui.Click(form, "generatechiplistFolderToolStripMenuItem", Ui.File(list));
             string[] lines = File.ReadAllLines(list);
             Assert.AreEqual(30, lines.Length);
             Assert.AreEqual("Chip4 - W", lines[4]);
+            Assert.AreEqual(" - ", lines[5]);
         }
 
         [Test]

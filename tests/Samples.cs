@@ -148,8 +148,8 @@ namespace Tests
                 for (int f = 0; f < 3; f++)
                     BitConverter.GetBytes((ushort)(chips[f] + ((chips[f] % 26 * 2) << 8))).CopyTo(data, 0x2178 + f * 0x3C + i * 2);
             }
-            for (int i = 0x106C; i < 0x1078; i++)
-                data[i] = (byte)(i < 0x1070 ? key : 0);
+            for (int i = 0x106C; i < 0x1070; i++)
+                data[i] = key;
             byte[] file = new byte[0x100 + data.Length];
             for (int i = 0; i < data.Length; i++)
                 file[0x100 + i] = (byte)(i >= 0x106C && i < 0x1070 ? data[i] : data[i] ^ key);

@@ -181,7 +181,7 @@ namespace Battle_Network_Folder_Editor {
 					}
 					else
 					{
-						items = new string[500];
+						items = Array.ConvertAll(new string[500], name => "");
 					}
 					// The code table is read from fixed offsets whatever the game code is.
 					codes = getvalidchipcodes(rom);
@@ -305,8 +305,8 @@ namespace Battle_Network_Folder_Editor {
 				// Each entry is two bytes: chip index plus the code index times two in the high
 				// byte. Chip 5 with code C (2) is 5 + (4 << 8) = 0x0405. For chip indexes of 256
 				// and up, bit 8 of the index lands in the high byte and makes it odd: chip 300
-				// with code B is 0x012C + 0x0200 = 0x032C.
-				setint16(folder, (short)((short)comboboxchips[index].SelectedIndex + (((short)comboboxcodes[index].SelectedIndex * 2) << 8)), i);
+				// with code B is 0x012C + 0x0200 = 0x032C. A blank chip or code is written as 0.
+				setint16(folder, (short)((short)Math.Max(0, comboboxchips[index].SelectedIndex) + (((short)Math.Max(0, comboboxcodes[index].SelectedIndex) * 2) << 8)), i);
 				index += 1;
 			}
 			return folder;
@@ -351,7 +351,8 @@ namespace Battle_Network_Folder_Editor {
 			romopencheck();
 			OpenFileDialog open = new OpenFileDialog();
 			open.Filter = "Folder Dump|*.DMP";
-			if (open.ShowDialog() != DialogResult.Cancel)
+			// Nothing is opened while no ROM has filled the boxes.
+			if (panel1.Enabled && open.ShowDialog() != DialogResult.Cancel)
 			{
 				openfoder(File.ReadAllBytes(open.FileName));
 				panel1.Enabled = true;
@@ -368,7 +369,8 @@ namespace Battle_Network_Folder_Editor {
 				string txt = "";
 				for (int i = 0; i < 30; i++)
 				{
-					txt += comboboxchips[i].SelectedItem.ToString() + " - " + comboboxcodes[i].SelectedItem.ToString() + "\r\n";
+					// A blank box gives an empty name or code.
+					txt += Convert.ToString(comboboxchips[i].SelectedItem) + " - " + Convert.ToString(comboboxcodes[i].SelectedItem) + "\r\n";
 				}
 				File.WriteAllText(save.FileName, txt);
 				save.Dispose();
@@ -382,7 +384,8 @@ namespace Battle_Network_Folder_Editor {
 			byte[] decodeSave = new byte[26384];
 
 			byte[] xor = new byte[0x4];
-			Array.Copy(enddata, 0x1174, xor, 0, 0x4);
+			// The key is stored plain at decoded 0x106C, file offset 0x116C.
+			Array.Copy(enddata, 0x100 + 0x106C, xor, 0, 0x4);
 			// Every byte of the 26384-byte block after the 0x100 header is XORed with one key
 			// byte.
 			for (int i = 0x100; i < 0x100 + 26384; i++)
@@ -391,7 +394,7 @@ namespace Battle_Network_Folder_Editor {
 			// same four bytes the same way, and encryptSAV takes its key from 0x106C.
 			for (int i = 0x106C; i < 0x1070; i++)
 				decodeSave[i] ^= xor[0];
-			Array.Copy(xor, 0, decodeSave, 0x1174, 0x4);
+			Array.Copy(xor, 0, decodeSave, 0x106C, 0x4);
 			//copies the xor back in, just to make it a proper decrypted battery save so nothing weird happens.
 			byte[] checksum = new byte[0x4];
 			// The checksum field is zeroed here so the sum taken in encryptSAV does not include
@@ -411,7 +414,7 @@ namespace Battle_Network_Folder_Editor {
 			romopencheck();
 			OpenFileDialog open = new OpenFileDialog();
 			open.Filter = "Save File|*.sav;*.sa1|All Files|*.*";
-			if (open.ShowDialog() != DialogResult.Cancel)
+			if (panel1.Enabled && open.ShowDialog() != DialogResult.Cancel)
 			{
 				byte[] temp = decryptsave(open.FileName);
 				byte[] folderdata = new byte[60];
