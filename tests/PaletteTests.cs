@@ -93,6 +93,12 @@ namespace Tests
             text.Text = "001F";
             Ui.Call(form, "textBox1_Leave", text, EventArgs.Empty);
             Assert.AreEqual(0x001F, BitConverter.ToInt16(form.ROM, 0x100));
+            // An empty or non-hex value is not written.
+            text.Text = "";
+            Ui.Call(form, "textBox1_KeyUp", text, new KeyEventArgs(Keys.Return));
+            text.Text = "G";
+            Ui.Call(form, "textBox1_Leave", text, EventArgs.Empty);
+            Assert.AreEqual(0x001F, BitConverter.ToInt16(form.ROM, 0x100));
 
             Ui.Run(() => Ui.Call(form, "panel1_DoubleClick", null, EventArgs.Empty), Ui.Press("OK"));
             Assert.AreEqual("0000", text.Text);

@@ -192,15 +192,15 @@ namespace ΘPalette
         Bitmap GeneratePaletteImage(byte[] ROM, int offset)
         {
             Bitmap bit = new Bitmap(256, 256);
-            Graphics g = Graphics.FromImage(bit);
-
             int color = 0;
+            using (Graphics g = Graphics.FromImage(bit))
             for (int y = 0; y < 256; y += 16)
                 for (int x = 0; x < 256; x += 16)
                 {
                     try
                     {
-                        g.FillRectangle(new SolidBrush(Color.FromArgb(bgr2argb(getint16(ROM, offset + (color * 2))))), x, y, 16, 16);
+                        using (SolidBrush brush = new SolidBrush(Color.FromArgb(bgr2argb(getint16(ROM, offset + (color * 2))))))
+                            g.FillRectangle(brush, x, y, 16, 16);
                         color++;
                     }
                     catch (Exception)
@@ -211,7 +211,12 @@ namespace ΘPalette
             return bit;
         }
 
-        void updatepicbox(int offset) { pictureBox1.Image = GeneratePaletteImage(ROM, Offset); }
+        void updatepicbox(int offset)
+        {
+            Image old = pictureBox1.Image;
+            pictureBox1.Image = GeneratePaletteImage(ROM, Offset);
+            if (old != null) old.Dispose();
+        }
 
         private void pictureBox1_Click(object sender, EventArgs e)
         {
@@ -243,8 +248,9 @@ namespace ΘPalette
             if (e.KeyCode == Keys.Return)
             {
                 // HexNumber parsing into Int16 accepts up to FFFF as a raw bit pattern, so "8000"
-                // keeps bit 15 set.
-                short value = Int16.Parse(textBox1.Text, System.Globalization.NumberStyles.HexNumber);
+                // keeps bit 15 set. Text that does not parse leaves the ROM as it is.
+                short value;
+                if (!Int16.TryParse(textBox1.Text, System.Globalization.NumberStyles.HexNumber, null, out value)) return;
                 setint16(ROM, Offset, value);
                 updatepicbox(Offset);
                 e.Handled = true;
@@ -273,9 +279,10 @@ namespace ΘPalette
                     // auto-write on, stores it. SuppressKeyPress keeps the space out of the text
                     // box.
                     Bitmap bit = new Bitmap(1, 1);
-                    Graphics g = Graphics.FromImage(bit);
-                    g.CopyFromScreen(Control.MousePosition, new Point(0, 0), new Size(1, 1));
+                    using (Graphics g = Graphics.FromImage(bit))
+                        g.CopyFromScreen(Control.MousePosition, new Point(0, 0), new Size(1, 1));
                     textBox1.Text = argb2bgr(bit.GetPixel(0, 0).ToArgb()).ToString("X4");
+                    bit.Dispose();
                     textBox1.Focus();
                     e.Handled = true;
                     e.SuppressKeyPress = true;
@@ -291,7 +298,8 @@ namespace ΘPalette
 
         private void textBox1_Leave(object sender, EventArgs e)
         {
-            short value = Int16.Parse(textBox1.Text, System.Globalization.NumberStyles.HexNumber);
+            short value;
+            if (!Int16.TryParse(textBox1.Text, System.Globalization.NumberStyles.HexNumber, null, out value)) return;
             setint16(ROM, Offset, value);
             updatepicbox(Offset);
         }
