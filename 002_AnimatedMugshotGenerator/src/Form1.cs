@@ -83,11 +83,12 @@ namespace AnimatedMugshotGenerator
                 for (int i = 1; i < 5; i++)
                 {
                     List<Piece> emot = new List<Piece>();
+                    Bitmap frame = bigimage.Clone(new Rectangle(i * 40, 0, 40, 48), bigimage.PixelFormat);
                     for (int y = 0; y < 48; y += 8)
                     {
                         for (int x = 0; x < 40; x += 8)
                         {
-                            if (!compareimages(bmp, bigimage.Clone(new Rectangle(i * 40, 0, 40, 48), bigimage.PixelFormat), x, y))
+                            if (!compareimages(bmp, frame, x, y))
                             {
                                 oams.Add(bigimage.Clone(new Rectangle(i * 40 + x, y, 8, 8), bigimage.PixelFormat));
                                 // Offsets are from the frame centre: cell (8, 16) becomes (-12,
@@ -98,8 +99,10 @@ namespace AnimatedMugshotGenerator
                             }
                         }
                     }
+                    frame.Dispose();
                     pieces.Add(emot);
                 }
+                bigimage.Dispose();
                 SaveFileDialog sfd = new SaveFileDialog();
                 sfd.Filter = "Mugshot Dump |*.DMP";
                 if (sfd.ShowDialog() != DialogResult.Cancel)
@@ -234,6 +237,7 @@ namespace AnimatedMugshotGenerator
             gfx.DrawImage(b.Clone(new Rectangle(32, 32, 8, 8), background.PixelFormat), new Point(0, 56));
             gfx.DrawImage(b.Clone(new Rectangle(32, 40, 8, 8), background.PixelFormat), new Point(8, 56));
             b.Dispose();
+            gfx.Dispose();
             // Equals the position just after the tile block: 28 header bytes plus tile bytes.
             bw.Write(4 + otherLen + 24 + tilesLen); //tiles start
             // Adds the int 32 and sixteen 2-byte colours, giving the position after the palette.
@@ -297,6 +301,7 @@ namespace AnimatedMugshotGenerator
                 bw.Write(new byte[]{0xFF, 0xFF, 0xFF, 0xFF, 0xFF});
             }
             bw.Close();
+            background.Dispose();
         }
     }
 }
