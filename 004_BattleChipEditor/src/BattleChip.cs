@@ -183,9 +183,9 @@ namespace BattleChipEditor
                 dest[30] = this.byte0x1E;
                 dest[31] = this.DarkChipNumber;
 
-                *(uint*)(pOut + 32) = (uint)this.ChipIconOffset;
-                *(uint*)(pOut + 36) = (uint)this.ChipImageOffset;
-                *(uint*)(pOut + 40) = (uint)this.ChipPaletteOffset;
+                *(uint*)(pOut + 32) = this.ChipIconOffset;
+                *(uint*)(pOut + 36) = this.ChipImageOffset;
+                *(uint*)(pOut + 40) = this.ChipPaletteOffset;
             }
             return dest;
         }

@@ -42,7 +42,7 @@ namespace BattleChipEditor
             {
                 fixed (byte* b = &ROM[offset])
                 {
-                    *((int*)b) = (int)value;
+                    *((uint*)b) = value;
                 }
             }
         }
@@ -211,10 +211,10 @@ namespace BattleChipEditor
         /// <returns>A short value that represents a bgr palette colour.</returns>
         public static short argb2bgr(int argb)
         {
-            var b = (argb & 0xFF0000) >> 19;
+            var r = (argb & 0xFF0000) >> 19;
             var g = (argb & 0xFF00) >> 11;
-            var r = (argb & 0xFF) >> 3;
-            return (short)((r << 10) | (g << 5) | b);
+            var b = (argb & 0xFF) >> 3;
+            return (short)((b << 10) | (g << 5) | r);
         }
 
         /// <summary>
@@ -405,7 +405,7 @@ namespace BattleChipEditor
 
             while (pos < element_count / 2)
             {
-                textStart = offset + Globals.GetUint16(offset + (uint)(pos * 2));
+                textStart = offset + Globals.GetUint16(offset + (pos * 2));
                 text = "";
                 for (int c = 0; Globals.ROM[textStart + c] != 0xE6; c++)
                 {
@@ -423,18 +423,18 @@ namespace BattleChipEditor
 
             if (names.Length > 0xFF)
             {
-                string[] names2 = new string[256];
-                Array.Copy(names, 0, names2, 0, 256);
-                names = names2;
+                string[] cut = new string[256];
+                Array.Copy(names, 0, cut, 0, 256);
+                names = cut;
             }
 
             int element_count2 = Globals.GetUint16(offset2);
-            string[] names2_2 = new string[element_count2 / 2];
+            string[] names2 = new string[element_count2 / 2];
             index = 0; pos = 0; textStart = 0; text = null;
 
             while (pos < element_count2 / 2)
             {
-                textStart = offset2 + Globals.GetUint16(offset2 + (uint)(pos * 2));
+                textStart = offset2 + Globals.GetUint16(offset2 + (pos * 2));
                 text = "";
                 for (int c = 0; Globals.ROM[textStart + c] != 0xE6; c++)
                 {
@@ -447,11 +447,11 @@ namespace BattleChipEditor
 
                 if (text == "BoomrArmSyncTrgr") // Boomer Arm chip
                 {
-                    names2_2[index] = "BoomrArm";
+                    names2[index] = "BoomrArm";
                 }
                 else
                 {
-                    try { names2_2[index] = text; }
+                    try { names2[index] = text; }
                     catch { }
                 }
 
@@ -459,11 +459,11 @@ namespace BattleChipEditor
                 index++;
             }
 
-            string[] final = new string[names.Length + names2_2.Length];
+            string[] final = new string[names.Length + names2.Length];
             Array.Copy(names, 0, final, 0, names.Length);
-            Array.Copy(names2_2, 0, final, names.Length, names2_2.Length);
+            Array.Copy(names2, 0, final, names.Length, names2.Length);
             names = new string[0];
-            names2_2 = new string[0];
+            names2 = new string[0];
 
             return final;
         }
