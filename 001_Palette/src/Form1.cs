@@ -29,14 +29,14 @@ namespace ΘPalette
             vScrollBar1.LargeChange = mediumskip;
             largeskip = Properties.Settings.Default.LargeSkipAmount;
             // These become FileDialog FilterIndex values, which count from 1.
-            ppt = Properties.Settings.Default.PerferedPaletteFormat;
-            pft = Properties.Settings.Default.PerferedFileFormat;
+            paletteformat = Properties.Settings.Default.PerferedPaletteFormat;
+            fileformat = Properties.Settings.Default.PerferedFileFormat;
         }
         
         bool awritecol;
         bool oddspossible;
         int mediumskip, largeskip;
-        int ppt, pft;
+        int paletteformat, fileformat;
 
         /// <summary>
         /// Returns every byte position, odd ones included, where tosearch matches as a run of
@@ -95,7 +95,7 @@ namespace ΘPalette
         {
             OpenFileDialog opn = new OpenFileDialog();
             opn.Filter = "GBA ROM |*.GBA|NDSROM |*.NDS|DMP FILES|*.DMP|ALLFILES|*.*";
-            opn.FilterIndex = pft;
+            opn.FilterIndex = fileformat;
             if (opn.ShowDialog() != DialogResult.Cancel)
             {
                 Filename = opn.FileName;
@@ -134,9 +134,7 @@ namespace ΘPalette
             if (offset < 0 || offset > rom.Length - 2) throw new IndexOutOfRangeException();
             fixed (byte* p = &rom[0])
             {
-                short* i16p = (short*)(p + offset);
-                short i16 = *i16p;
-                return i16;
+                return *(short*)(p + offset);
             }
         }
 
@@ -237,8 +235,7 @@ namespace ΘPalette
             if (offset < 0 || offset > ROM.Length - 2) throw new IndexOutOfRangeException();
             fixed (byte* p = &ROM[offset])
             {
-                short* i16p = (short*)p;
-                *i16p = value;
+                *(short*)p = value;
             }
         }
 
@@ -331,10 +328,10 @@ namespace ΘPalette
         /// </summary>
         private static int argb2bgr(int argb)
         {
-            int Bb = (argb & 0x00FF0000) >> 19;
+            int Rb = (argb & 0x00FF0000) >> 19;
             int Gb = (argb & 0x0000FF00) >> 11;
-            int Rb = (argb & 0x000000FF) >> 3;
-            return (Rb << 10) | (Gb << 5) | Bb;
+            int Bb = (argb & 0x000000FF) >> 3;
+            return (Bb << 10) | (Gb << 5) | Rb;
         }
 
         private void panel1_DoubleClick(object sender, EventArgs e)
@@ -355,7 +352,7 @@ namespace ΘPalette
         {
             SaveFileDialog svefle = new SaveFileDialog();
             svefle.Filter = "GBA ROM |*.GBA|NDSROM |*.NDS|DMP FILES|*.DMP|ALLFILES|*.*";
-            svefle.FilterIndex = pft;
+            svefle.FilterIndex = fileformat;
             if (svefle.ShowDialog() != System.Windows.Forms.DialogResult.Cancel)
             {
                 Filename = svefle.FileName;
@@ -405,8 +402,7 @@ namespace ΘPalette
             if (offset < 0 || offset > source.Length - 2) throw new IndexOutOfRangeException();
             fixed (byte* p = &source[offset])
             {
-                short* i16p = (short*)(p);
-                *i16p = value;
+                *(short*)p = value;
             }
         }
 
@@ -499,7 +495,7 @@ namespace ΘPalette
             int g2 = (c2 & 0xFF00) >> 8;
             int b2 = (c2 & 0xFF);
 
-            return (int)(Math.Abs(r1 - r2) + Math.Abs(g1 - g2) + Math.Abs(b1 - b2));
+            return Math.Abs(r1 - r2) + Math.Abs(g1 - g2) + Math.Abs(b1 - b2);
         }
 
         /// <summary>
@@ -523,7 +519,7 @@ namespace ΘPalette
         {
             OpenFileDialog pal = new OpenFileDialog();
             pal.Filter = "Pal File| *.PAL|Adobe Color Table|*.ACT|Palette Dump|*.DMP";
-            pal.FilterIndex = ppt;
+            pal.FilterIndex = paletteformat;
             if (pal.ShowDialog() != System.Windows.Forms.DialogResult.Cancel)
             {
                 string ext = Path.GetExtension(pal.FileName);
@@ -607,7 +603,7 @@ namespace ΘPalette
         {
             SaveFileDialog svpal = new SaveFileDialog();
             svpal.Filter = "Pal File| *.PAL|Adobe Color Table|*.ACT|Palette Dump|*.DMP";
-            svpal.FilterIndex = ppt;
+            svpal.FilterIndex = paletteformat;
             if (svpal.ShowDialog() != DialogResult.Cancel)
             {
                 SavePaletteOptions SPO = new SavePaletteOptions(Offset);
@@ -629,7 +625,7 @@ namespace ΘPalette
         {
             OpenFileDialog pal = new OpenFileDialog();
             pal.Filter = "Pal File| *.PAL|Adobe Color Table|*.ACT|Palette Dump|*.DMP";
-            pal.FilterIndex = ppt;
+            pal.FilterIndex = paletteformat;
             if (pal.ShowDialog() != System.Windows.Forms.DialogResult.Cancel)
             {
                 string ext = Path.GetExtension(pal.FileName);
