@@ -133,8 +133,7 @@ namespace Battle_Network_Folder_Editor {
 			if (offset < 0 || offset > rom.Length - 2)
 				throw new ArgumentOutOfRangeException("offset");
 			fixed (byte* p = &rom[0])	{
-				ushort val = *(ushort*)(p + offset);
-				return val;
+				return *(ushort*)(p + offset);
 			}
 		}
 
@@ -143,8 +142,7 @@ namespace Battle_Network_Folder_Editor {
 			if (offset < 0 || offset > rom.Length - 4)
 				throw new ArgumentOutOfRangeException("offset");
 			fixed (byte* p = &rom[0]) {
-				int val = *(int*)(p + offset);
-				return val;
+				return *(int*)(p + offset);
 			}
 		}
 
@@ -210,67 +208,67 @@ namespace Battle_Network_Folder_Editor {
 			// The first 16-bit entry is the offset of the first name, which equals the table size
 			// in bytes. That makes length / 2 the entry count.
 			int length = getint16(rom, offset);
-			string[] temp = new string[length/2];
+			string[] names = new string[length/2];
 			int index = 0, a = 0;
 			while (a < (length / 2))
 			{
-				int offsetbuilder = offset + getint16(rom, offset + (a * 2));
-				string blah = "";
+				int namestart = offset + getint16(rom, offset + (a * 2));
+				string name = "";
 				int i = 0;
 				// Names end at byte 0xE6. Bytes missing from the dictionary show as a block
 				// character rather than stopping the read.
-				while (rom[offsetbuilder + i] != 0xE6)
+				while (rom[namestart + i] != 0xE6)
 				{
 					try
 					{
-						blah += dic[rom[offsetbuilder + i]];
+						name += dic[rom[namestart + i]];
 					} catch (Exception)
 					{
-						blah += "█";
+						name += "█";
 					}
 					i += 1;
 				}
-				temp[index] = blah;
+				names[index] = name;
 				a += 1;
 				index += 1;
 			}
-			string[] temp2;
+			string[] cut;
 			// The first table is cut to 256 names so the second table always starts at index 256.
-			// openfoder and makefolder depend on that split.
-			if (temp.Length > 255)
+			// openfolder and makefolder depend on that split.
+			if (names.Length > 255)
 			{
-				temp2 = new string[256];
-				Array.Copy(temp, 0, temp2, 0, 256);
-				temp = temp2;
+				cut = new string[256];
+				Array.Copy(names, 0, cut, 0, 256);
+				names = cut;
 			}
 
 			int length2 = getint16(rom, offset2);
-			string[] temp3 = new string[length2 / 2];
+			string[] names2 = new string[length2 / 2];
 			index = 0;
 			int z = 0;
 			while (z < (length2 / 2))
 			{
-				int offsetbuilder = offset2 + getint16(rom, offset2 + (z * 2));
-				string blah = "";
+				int namestart = offset2 + getint16(rom, offset2 + (z * 2));
+				string name = "";
 				int i = 0;
-				while (rom[offsetbuilder + i] != 0xE6)
+				while (rom[namestart + i] != 0xE6)
 				{
 					try
 					{
-						blah += dic[rom[offsetbuilder + i]];
+						name += dic[rom[namestart + i]];
 					} catch (Exception)
 					{
-						blah += "█";
+						name += "█";
 						
 					}
 					i += 1;
 				}
-				if (blah == "BoomrArmSyncTrgr")
-					temp3[index] = "BoomrArm";
+				if (name == "BoomrArmSyncTrgr")
+					names2[index] = "BoomrArm";
 				else
 					try
 					{
-						temp3[index] = blah;
+						names2[index] = name;
 					}
 					catch (Exception)
 					{
@@ -278,12 +276,12 @@ namespace Battle_Network_Folder_Editor {
 				z += 1;
 				index += 1;
 			}
-			string[] temp4 = new string[temp.Length + temp3.Length];
-			Array.Copy(temp, 0, temp4, 0, temp.Length);
-			Array.Copy(temp3, 0, temp4, temp.Length, temp3.Length);
-			temp = new string[0];
-			temp3 = new string[0];
-			return temp4;
+			string[] allnames = new string[names.Length + names2.Length];
+			Array.Copy(names, 0, allnames, 0, names.Length);
+			Array.Copy(names2, 0, allnames, names.Length, names2.Length);
+			names = new string[0];
+			names2 = new string[0];
+			return allnames;
 		}
 
 		static unsafe void setint16(byte[] f, short v, int o)
@@ -306,7 +304,7 @@ namespace Battle_Network_Folder_Editor {
 				// byte. Chip 5 with code C (2) is 5 + (4 << 8) = 0x0405. For chip indexes of 256
 				// and up, bit 8 of the index lands in the high byte and makes it odd: chip 300
 				// with code B is 0x012C + 0x0200 = 0x032C. A blank chip or code is written as 0.
-				setint16(folder, (short)((short)Math.Max(0, comboboxchips[index].SelectedIndex) + (((short)Math.Max(0, comboboxcodes[index].SelectedIndex) * 2) << 8)), i);
+				setint16(folder, (short)(Math.Max(0, comboboxchips[index].SelectedIndex) + ((Math.Max(0, comboboxcodes[index].SelectedIndex) * 2) << 8)), i);
 				index += 1;
 			}
 			return folder;
@@ -323,7 +321,7 @@ namespace Battle_Network_Folder_Editor {
 			}
 		}
 
-		private void openfoder(byte[] folderdata)
+		private void openfolder(byte[] folderdata)
 		{
 			int index = 0;
 			for (int i = 0; i < folderdata.Length; i += 2)
@@ -354,7 +352,7 @@ namespace Battle_Network_Folder_Editor {
 			// Nothing is opened while no ROM has filled the boxes.
 			if (panel1.Enabled && open.ShowDialog() != DialogResult.Cancel)
 			{
-				openfoder(File.ReadAllBytes(open.FileName));
+				openfolder(File.ReadAllBytes(open.FileName));
 				panel1.Enabled = true;
 				open.Dispose();
 			}
@@ -432,7 +430,7 @@ namespace Battle_Network_Folder_Editor {
 				{
 					Array.Copy(temp, 0x21F0, folderdata, 0, 0x3C);
 				}
-				openfoder(folderdata);
+				openfolder(folderdata);
 				panel1.Enabled = true;
 				open.Dispose();
 			}
@@ -489,7 +487,7 @@ namespace Battle_Network_Folder_Editor {
 
 		List<List<int>> getvalidchipcodes(byte[] rom)
 		{
-			List<List<int>> retu = new List<List<int>>();
+			List<List<int>> result = new List<List<int>>();
 			int offset = 0x21DA8;
 			int stop = 0x26448;
 			int index = 0;
@@ -498,15 +496,15 @@ namespace Battle_Network_Folder_Editor {
 			// slot.
 			while (offset < stop)
 			{
-				retu.Add(new List<int>());
-				retu[index].Add(rom[offset]);
-				retu[index].Add(rom[offset + 1]);
-				retu[index].Add(rom[offset + 2]);
-				retu[index].Add(rom[offset + 3]);
+				result.Add(new List<int>());
+				result[index].Add(rom[offset]);
+				result[index].Add(rom[offset + 1]);
+				result[index].Add(rom[offset + 2]);
+				result[index].Add(rom[offset + 3]);
 				offset += 0x2C;
 				index += 1;
 			}
-			return retu;
+			return result;
 		}
 
 		private void folder1ToolStripMenuItem2_Click(object sender, EventArgs e)
@@ -578,8 +576,8 @@ namespace Battle_Network_Folder_Editor {
 			save[0x1C6E] = (byte)((cs >> 16) & 0xFF);
 			save[0x1C6F] = (byte)((cs >> 24) & 0xFF);
 			//encryption
-			byte encypt = save[0x106C];
-			save = encodeSave(save, encypt);
+			byte key = save[0x106C];
+			save = encodeSave(save, key);
 			//writing
 			FileStream sav = new FileStream(dest, FileMode.Open);
 			BinaryWriter w = new BinaryWriter(sav);
@@ -659,20 +657,20 @@ namespace Battle_Network_Folder_Editor {
 
 		private void sameCodeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			CodeSelectDialog ran = new CodeSelectDialog();
-			if (ran.ShowDialog() != DialogResult.Cancel)
+			CodeSelectDialog dialog = new CodeSelectDialog();
+			if (dialog.ShowDialog() != DialogResult.Cancel)
 			{
-				Random ran2 = new Random(Environment.TickCount);
+				Random ran = new Random(Environment.TickCount);
 				for (int i = 0; i < 30; i++)
 				{
 					int chip = 0;
 					int code = 0;
 					do
 					{
-						chip = ran2.Next(1, 200);
-						code = codes[chip][ran2.Next(0, 3)];
+						chip = ran.Next(1, 200);
+						code = codes[chip][ran.Next(0, 3)];
 					}
-					while (code != ran.comboBox1.SelectedIndex && !(ran.checkBox1.Checked && code == 26));
+					while (code != dialog.comboBox1.SelectedIndex && !(dialog.checkBox1.Checked && code == 26));
 					comboboxchips[i].SelectedIndex = chip;
 					comboboxcodes[i].SelectedIndex = code;
 				}
